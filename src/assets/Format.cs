@@ -35,7 +35,7 @@ namespace relative_path_getter
             }
 
             unsortedFileList = string.Format(File.ReadAllText(FormatPath), unsortedFileList);
-            sortedFileList = string.Format(File.ReadAllText(FormatPath), sortedFileList);
+            sortedFileList = string.Format(File.ReadAllText(SortedFormatPath), sortedFileList);
 
             File.WriteAllText(OutputFullPath, unsortedFileList);
             File.WriteAllText(SortedOutputPath, sortedFileList);
